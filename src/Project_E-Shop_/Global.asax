@@ -1,0 +1,1 @@
+<%@ Application Inherits="Project_E_Shop_.MvcApplication" Language="C#" %>

@@ -1,0 +1,6 @@
+namespace Project_E_Shop_.Models
+{
+    public class Admin : AdminLogin
+    {
+    }
+}
