@@ -17,8 +17,21 @@ check "$(c Home/SaveMsg 'name=Ann&email=a@x&subject=Hi&message1=Yo'; db 'select 
 check "$(c Home/Register 'Email=b@x&Username=bob&Password=12')" 'Location: /User/index'
 check "$(c Home/Register Username=bob; db 'select count(*), * from SignUp')" 'Already Exists' '^1|1|b@x|12|bob$'
 check "$(c Home/CheckUsername?Username=bob; c Home/CheckUsername?Username=eve)" '^true' '^false'
+check "$(c User/index)" 'Location: /Home/Login'
 check "$(c Home/LoginUser 'Username=bob&Password=1')" 'Invalid Username'
 check "$(c Home/LoginUser 'Username=bob&Password=12')" 'Location: /User/index'
+
+db "INSERT INTO Category VALUES (1, 'Phones'), (2, 'Books'); INSERT INTO Brand VALUES (1, 'Nokia'), (2, 'Penguin');
+  INSERT INTO Product VALUES (1, 'Nokia', 50, 'Phones', 'Nokia'), (2, 'Dune', 12, 'Books', 'Penguin');"
+check "$(c User/index)" '<p>Nokia.*<p>Dune' Cat=Books Brand1=Penguin
+check "$(p User/ViewCategoryProducts?Cat=Books)" '^<p>Dune$'
+check "$(p User/ViewBrandProducts?Brand1=Nokia)" '^<p>Nokia$'
+check "$(p User/ViewPriceRangeProducts?range=20)" '^<p>Dune$'
+check "$(c User/AddCart/1 >/dev/null; p User/AddCart/2)" '^<p>Nokia<p>Dune$'
+check "$(p User/DeleteProductFromCart/1)" '^<p>Dune$'
+check "$(p User/ShopNow; p User/ShowHistory)" '^<p>Dune$'
+check "$(p User/AddToWishList/1)" '^<p>Nokia$'
+check "$(p User/AddWishToCart/1; p User/ShowWishList)" '^<p>Nokia$'
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
