@@ -22,7 +22,7 @@ check "$(c Home/LoginUser 'Username=bob&Password=1')" 'Invalid Username'
 check "$(c Home/LoginUser 'Username=bob&Password=12')" 'Location: /User/index'
 
 db "INSERT INTO Category VALUES (1, 'Phones'), (2, 'Books'); INSERT INTO Brand VALUES (1, 'Nokia'), (2, 'Penguin');
-  INSERT INTO Product VALUES (1, 'Nokia', 50, 'Phones', 'Nokia'), (2, 'Dune', 12, 'Books', 'Penguin');"
+  INSERT INTO Product VALUES (1, 'Nokia', 50, 'Phones', 'Nokia'), (2, 'Dune', 12, 'Books', 'Penguin'); INSERT INTO Admin VALUES (1, 'root@x', 7);"
 check "$(c User/index)" '<p>Nokia.*<p>Dune' Cat=Books Brand1=Penguin
 check "$(p User/ViewCategoryProducts?Cat=Books)" '^<p>Dune$'
 check "$(p User/ViewBrandProducts?Brand1=Nokia)" '^<p>Nokia$'
@@ -32,6 +32,9 @@ check "$(p User/DeleteProductFromCart/1)" '^<p>Dune$'
 check "$(p User/ShopNow; p User/ShowHistory)" '^<p>Dune$'
 check "$(p User/AddToWishList/1)" '^<p>Nokia$'
 check "$(p User/AddWishToCart/1; p User/ShowWishList)" '^<p>Nokia$'
+check "$(c Admin/ViewAllUser)" 'Location: /Admin/AdminLogin'
+check "$(c Home/LoginAdmin 'Email=root@x&Password=8')" 'Location: /Admin/AdminLogin'
+check "$(c Home/LoginAdmin 'Email=root@x&Password=7'; c Admin/ViewAllUser)" 'Location: /Admin/ViewAllUser' 'bob, b@x'
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
