@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds, serves a fresh copy of the site with a new database on port 8190, tries each job with curl.
+# Tries each job with curl on a fresh copy of the site, served on port 8190.
 cd "$(dirname "$0")" && dotnet build -v q src/Project_E-Shop_ >/dev/null || exit 1
 t=$(mktemp -d) pass=0 fail=0
 cp -r src/Project_E-Shop_ $t/app && rm -f $t/app/App_Data/myDB.db
@@ -29,6 +29,7 @@ check "$(p User/ViewBrandProducts?Brand1=Nokia)" '^<p>Nokia$'
 check "$(p User/ViewPriceRangeProducts?range=20)" '^<p>Dune$'
 check "$(c User/AddCart/1 >/dev/null; p User/AddCart/2)" '^<p>Nokia<p>Dune$'
 check "$(p User/DeleteProductFromCart/1)" '^<p>Dune$'
+check "$(db "INSERT INTO Cart VALUES (9, 'eve', 'Dune', 12, '', 2)"; c User/DeleteProductFromCart/9 >/dev/null; db 'select Username from Cart')" '^eve$'
 check "$(p User/ShopNow; p User/ShowHistory)" '^<p>Dune$'
 check "$(p User/AddToWishList/1)" '^<p>Nokia$'
 check "$(p User/AddWishToCart/1; p User/ShowWishList)" '^<p>Nokia$'

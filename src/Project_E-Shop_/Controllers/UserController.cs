@@ -26,7 +26,7 @@ namespace Project_E_Shop_.Controllers
         public ActionResult ViewPriceRangeProducts(string range) { return Products(repo.ViewPriceRangeProducts(range)); }
         public ActionResult AddCart(string id) { repo.AddCart(id, user); return ViewCart(); }
         public ActionResult ViewCart() { return View("ViewCart", repo.ViewCart(user)); }
-        public ActionResult DeleteProductFromCart(int id) { repo.DeleteProductFromCart(id); return ViewCart(); }
+        public ActionResult DeleteProductFromCart(int id) { if (repo.ViewCart(user).Exists(x => x.Id == id)) repo.DeleteProductFromCart(id); return ViewCart(); }
         public ActionResult ShopNow() { return View("ViewCart", repo.ShopNow(user)); }
         public ActionResult ShowHistory() { return View(repo.ShowHistory(user)); }
         public ActionResult AddToWishList(int id) { repo.AddToWishList(id, user); return ShowWishList(); }
