@@ -76,9 +76,8 @@ public class UserRepository : IUserRepository
     public void AddCart(string Id,string User)
     {
         int eId = int.Parse(Id);
-        Product product = new Product();
         Cart cart = new Cart();
-        product = mde.Products.First(x => x.Id == eId);
+        Product product = mde.Products.First(x => x.Id == eId);
         cart.PName = product.PName;
         cart.Price = product.Price;
         cart.Pid = eId;
@@ -104,9 +103,8 @@ public class UserRepository : IUserRepository
     public void AddToWishList(int eId,string User)
     {
 
-        Product product = new Product();
         WishList wish = new WishList();
-        product = mde.Products.First(x => x.Id == eId);
+        Product product = mde.Products.First(x => x.Id == eId);
         wish.PName = product.PName;
         wish.Price = product.Price;
         wish.Username = User;
@@ -122,9 +120,8 @@ public class UserRepository : IUserRepository
     public void AddWishToCart(string Id,string User)
     {
         int eId =int.Parse(Id);
-        WishList data = new WishList();
         Cart cart = new Cart();
-        data = mde.WishLists.First(x => x.Pid == eId && x.Username == User);
+        WishList data = mde.WishLists.First(x => x.Pid == eId && x.Username == User);
         cart.Username = User;
         cart.Pid = eId;
         cart.Price = data.Price;
