@@ -29,9 +29,9 @@ namespace Project_E_Shop_.Controllers
         public ActionResult Register(SignUp s)
         {
             
-            SignUp N = mdi.SignUps.Where(x => x.Username == s.Username).SingleOrDefault();
+            SignUp user = mdi.SignUps.Where(x => x.Username == s.Username).SingleOrDefault();
             
-            if (N == null)
+            if (user == null)
             {
                 mdi.SignUps.Add(s);
                 mdi.SaveChanges();
@@ -47,8 +47,8 @@ namespace Project_E_Shop_.Controllers
         public JsonResult CheckUsername()
         {
             string un = Request["Username"];
-            SignUp N = mdi.SignUps.Where(x => x.Username == un).SingleOrDefault();
-            if (N == null)
+            SignUp user = mdi.SignUps.Where(x => x.Username == un).SingleOrDefault();
+            if (user == null)
             {
                 
                 return Json(false,JsonRequestBehavior.AllowGet);
